@@ -1,0 +1,13 @@
+namespace OBRALIO.InterviewerEngine.Interfaces
+{
+    public interface IProbabilityCalculatorFactory
+    {
+    }
+}
+
+namespace OBRALIO.InterviewerEngine.ProbabilityCalculator
+{
+    public class Factory : Interfaces.IProbabilityCalculatorFactory
+    {
+    }
+}
